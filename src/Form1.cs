@@ -36,7 +36,7 @@ namespace AnonFiles_Uploader
                     WebClient web = new WebClient();
                     // This blocks the UI thread until the POST completes. Network errors and
                     // unreadable paths throw here.
-                    byte[] response = web.UploadFile("https://anonfiles.com/api/hotlink", "POST", tFile.Text);
+                    byte[] response = web.UploadFile(Settings.Default.UploadUrl, "POST", tFile.Text);
                     string link = Encoding.UTF8.GetString(response, 0, response.Length);
                     tUrl.Text = link;
                     // The pattern matches an http(s) address anywhere in the body, so the server's
