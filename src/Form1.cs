@@ -38,8 +38,7 @@ namespace AnonFiles_Uploader
                         // This blocks the UI thread until the POST completes. Network errors and
                         // unreadable paths throw here.
                         byte[] response = web.UploadFile(Settings.Default.UploadUrl, "POST", tFile.Text);
-                        string link = Encoding.UTF8.GetString(response, 0, response.Length);
-                        tUrl.Text = link;
+                        tUrl.Text = Encoding.UTF8.GetString(response, 0, response.Length);
                         // The pattern matches an http(s) address anywhere in the body, so the server's
                         // text is kept and shown either way.
                         if (Regex.IsMatch(tUrl.Text, "((?:http|https)(?::\\/{2}[\\w]+)(?:[\\/|\\.]?)(?:[^\\s\"]*))"))
