@@ -33,21 +33,20 @@ namespace AnonFiles_Uploader
             {
                 try
                 {
+                    // This blocks the UI thread until the POST completes. Network errors and
+                    // unreadable paths throw here.
+                    byte[] response;
                     using (WebClient web = new WebClient())
+                        response = web.UploadFile(Settings.Default.UploadUrl, "POST", tFile.Text);
+                    tUrl.Text = Encoding.UTF8.GetString(response, 0, response.Length);
+                    // The pattern matches an http(s) address anywhere in the body, so the server's
+                    // text is kept and shown either way.
+                    if (Regex.IsMatch(tUrl.Text, "((?:http|https)(?::\\/{2}[\\w]+)(?:[\\/|\\.]?)(?:[^\\s\"]*))"))
                     {
-                        // This blocks the UI thread until the POST completes. Network errors and
-                        // unreadable paths throw here.
-                        byte[] response = web.UploadFile(Settings.Default.UploadUrl, "POST", tFile.Text);
-                        tUrl.Text = Encoding.UTF8.GetString(response, 0, response.Length);
-                        // The pattern matches an http(s) address anywhere in the body, so the server's
-                        // text is kept and shown either way.
-                        if (Regex.IsMatch(tUrl.Text, "((?:http|https)(?::\\/{2}[\\w]+)(?:[\\/|\\.]?)(?:[^\\s\"]*))"))
-                        {
-                            MessageBox.Show("The file was uploaded successfully", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        }
-                        else
-                            MessageBox.Show("The file is not uploaded. " + tUrl.Text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("The file was uploaded successfully", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
+                    else
+                        MessageBox.Show("The file is not uploaded. " + tUrl.Text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 catch (Exception)
                 {
